@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Collected whole by CameraActionRaycasts.Action: gives berries and 2 XP, then is gone.
+/// </summary>
+public class BerryBush : MonoBehaviour {
+
+    private GameObject player;
+
+	// Use this for initialization
+	void Start () {
+        player = GameObject.FindGameObjectWithTag("Player");
+	}
+
+    public void Collecting ()
+    {
+        // With skill5 the yield doubles from 1 to 2; the XP stays at 2 either way.
+        if (player.GetComponent<PlayerStats>().skill5)
+        {
+            player.GetComponent<PlayerInventory>().berries += 2;
+            player.GetComponent<PlayerInfo>().text = "BERRIES x2 (+2 XP)";
+        }
+        else
+        {
+            player.GetComponent<PlayerInventory>().berries += 1;
+            player.GetComponent<PlayerInfo>().text = "BERRIES x1 (+2 XP)";
+        }
+        player.GetComponent<PlayerStats>().exp += 2;
+        player.GetComponent<PlayerInfo>().show = true;
+
+        Destroy(this.gameObject);
+    }
+}
