@@ -89,6 +89,7 @@ public class CameraActionRaycasts : MonoBehaviour {
             {
                 berryBush = true;
                 hitCollider = hit.collider.gameObject;
+                sapling = false;
                 bush = false;
                 campfire = false;
                 flint = false;
@@ -105,6 +106,7 @@ public class CameraActionRaycasts : MonoBehaviour {
             {
                 campfire = true;
                 hitCollider = hit.collider.gameObject;
+                sapling = false;
                 berryBush = false;
                 bush = false;
                 flint = false;
@@ -123,6 +125,7 @@ public class CameraActionRaycasts : MonoBehaviour {
             {
                 carrot = true;
                 hitCollider = hit.collider.gameObject;
+                sapling = false;
                 berryBush = false;
                 bush = false;
                 campfire = false;
@@ -139,6 +142,7 @@ public class CameraActionRaycasts : MonoBehaviour {
             {
                 potato = true;
                 hitCollider = hit.collider.gameObject;
+                sapling = false;
                 berryBush = false;
                 bush = false;
                 campfire = false;
@@ -155,6 +159,7 @@ public class CameraActionRaycasts : MonoBehaviour {
             {
                 boulder = true;
                 hitCollider = hit.collider.gameObject;
+                sapling = false;
                 berryBush = false;
                 bush = false;
                 campfire = false;
@@ -193,6 +198,7 @@ public class CameraActionRaycasts : MonoBehaviour {
             {
                 tree = true;
                 hitCollider = hit.collider.gameObject;
+                sapling = false;
                 berryBush = false;
                 bush = false;
                 campfire = false;
@@ -261,6 +267,7 @@ public class CameraActionRaycasts : MonoBehaviour {
         {
             berryBush = false;
             bush = false;
+            sapling = false;
             campfire = false;
             flint = false;
             boulder = false;

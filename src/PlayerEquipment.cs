@@ -154,6 +154,9 @@ public class PlayerEquipment : MonoBehaviour {
 				timerTorch += Time.deltaTime * 0.9f;
 			}
 
+			// While the torch is held, this keeps the player lit every frame, until it burns out.
+			GetComponent<PlayerManager>().inLight = true; //ENSURE ONGOING LIGHT
+
 			if (GetComponent<PlayerInventory>().torchDurability <= 0) { //IF TORCH DURABILITY IS 0 OR LESS
 
 				//RESET INVENTORY
@@ -162,9 +165,6 @@ public class PlayerEquipment : MonoBehaviour {
 				GetComponent<PlayerInventory>().torchDurability = 90;
 			GetComponent<PlayerManager>().inLight = false; //STOP ONGOING LIGHT
 			}
-
-			// While the torch is held, this keeps the player lit every frame.
-			GetComponent<PlayerManager>().inLight = true; //ENSURE ONGOING LIGHT
 			handObj.transform.GetChild(3).gameObject.SetActive(true); //ACTIVATE 3D MODEL
 
 		} else {

@@ -152,6 +152,9 @@ public class SaveLoad : MonoBehaviour
         player.GetComponent<PlayerInventory>().stick = PlayerPrefs.GetInt("Slot1.PIStick");
         player.GetComponent<PlayerInventory>().rope = PlayerPrefs.GetInt("Slot1.PIRope");
         player.GetComponent<PlayerInventory>().boards = PlayerPrefs.GetInt("Slot1.PIBoards");
+        player.GetComponent<PlayerInventory>().sapling = PlayerPrefs.GetInt("Slot1.PISapling");
+        player.GetComponent<PlayerInventory>().campfire = PlayerPrefs.GetInt("Slot1.PICampfire");
+        player.GetComponent<PlayerInventory>().standingTorch = PlayerPrefs.GetInt("Slot1.PIStandingTorch");
         player.GetComponent<PlayerInventory>().axe = PlayerPrefs.GetInt("Slot1.PIAxe");
         player.GetComponent<PlayerInventory>().axeDurability = PlayerPrefs.GetInt("Slot1.PIAxeDurability");
         player.GetComponent<PlayerInventory>().pickaxe = PlayerPrefs.GetInt("Slot1.PIPickaxe");

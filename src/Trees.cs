@@ -44,13 +44,16 @@ public class Trees : MonoBehaviour {
         int sapling = Random.Range(-5, 2);
         int twigs = Random.Range(1, 3);
 
-        // skill5 adds one each to leaves, logs and twigs but not to saplings; the message still
-        // shows the rolls without the bonus.
+        // skill5 adds one each to leaves, logs and twigs but not to saplings; the message shows
+        // what is given, bonus included.
         if (player.GetComponent<PlayerStats>().skill5)
         {
-            player.GetComponent<PlayerInventory>().leaves += leaves + 1;
-            player.GetComponent<PlayerInventory>().log += log + 1;
-            player.GetComponent<PlayerInventory>().twigs += twigs + 1;
+            leaves += 1;
+            log += 1;
+            twigs += 1;
+            player.GetComponent<PlayerInventory>().leaves += leaves;
+            player.GetComponent<PlayerInventory>().log += log;
+            player.GetComponent<PlayerInventory>().twigs += twigs;
             if (sapling > 0)
             {
                 player.GetComponent<PlayerInventory>().sapling += sapling;
