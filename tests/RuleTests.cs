@@ -67,6 +67,26 @@ public class RuleTests : SceneTest
         Assert.Equal("LEAVES x" + inventory.leaves + ", LOG x" + inventory.log + ", TWIGS x" + inventory.twigs + " (+5 XP)", Info);
     }
 
+    [Theory]
+    [InlineData("grass", "cutGrass", "CUT GRASS")]
+    [InlineData("flint", "flint", "FLINT")]
+    [InlineData("berry_bush", "berries", "BERRIES")]
+    [InlineData("carrot", "carrot", "CARROT")]
+    [InlineData("potato", "potato", "POTATO")]
+    public void A_plant_or_stone_gives_one_item_and_two_with_skill5 (string name, string field, string label)
+    {
+        int count = Count(name);
+        Do("look " + name, "press Action");
+        Assert.Equal(1, Get(field));
+        Assert.Equal(label + " x1 (+2 XP)", Info);
+        stats.skill5 = true;
+        Do("look " + name, "press Action");
+        Assert.Equal(3, Get(field));
+        Assert.Equal(label + " x2 (+2 XP)", Info);
+        Assert.Equal(4, stats.exp);
+        Assert.Equal(count - 2, Count(name));
+    }
+
     /// <summary>
     /// The button is white with exactly the cost and red with one less of anything; the craft
     /// spends the cost once, and a tool, structure or piece of equipment only while none is held.
