@@ -49,7 +49,7 @@ public static class Host
     }
 
     /// <summary>
-    /// Runs one frame, then loads the scene that a script asked for.
+    /// Runs one frame, then loads the scene that a script asked for and runs its first frame.
     /// </summary>
     public static string Frame ()
     {
@@ -60,7 +60,7 @@ public static class Host
         {
             Engine.Clear();
             Scene1.Build();
-            return "Scene 1 starts afresh.\n";
+            return "Scene 1 starts afresh.\n" + Frame();
         }
         if (scene == 0)
         {

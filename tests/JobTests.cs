@@ -317,6 +317,7 @@ public class JobTests : SceneTest
         Do("wait 0.1");
         Assert.True(Named("DeathMenu").activeSelf);
         Assert.Equal("Scene 1 starts afresh.\n", Host.Command("press Restart"));
+        Assert.False(Named("DebugInfo").activeSelf);
         Assert.False(PlayerPrefs.HasKey("Slot1"));
         Assert.Equal(50, GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerStats>().health);
     }
