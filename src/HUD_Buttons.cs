@@ -89,9 +89,8 @@ public class HUD_Buttons : MonoBehaviour
             player.GetComponentInChildren<CameraBuilding>().createObject(3);
         }
 
-        // Gathering works with any hand. Because the axe, pickaxe and spear blocks test the same
-        // targets again, a tap on grass with an axe in hand calls Action twice and costs one axe
-        // durability.
+        // Gathering works with any hand. Action clears every flag, so the axe, pickaxe and spear
+        // blocks, which test the same targets again, find none of them and take no durability.
         if (player.GetComponentInChildren<CameraActionRaycasts>().grass || player.GetComponentInChildren<CameraActionRaycasts>().sapling || player.GetComponentInChildren<CameraActionRaycasts>().berryBush || player.GetComponentInChildren<CameraActionRaycasts>().flint || player.GetComponentInChildren<CameraActionRaycasts>().potato || player.GetComponentInChildren<CameraActionRaycasts>().carrot)
         {
             player.GetComponentInChildren<CameraActionRaycasts>().Action();
@@ -122,7 +121,7 @@ public class HUD_Buttons : MonoBehaviour
         }
 
         // With the spear, gathering and fishing are tested independently. A tap that hits grass
-        // while below the height threshold takes two spear durability.
+        // while below the height threshold gathers it and fishes, for one spear durability.
         if (player.GetComponent<PlayerEquipment>().hand == 3)
         {
             if (player.GetComponentInChildren<CameraActionRaycasts>().grass || player.GetComponentInChildren<CameraActionRaycasts>().sapling || player.GetComponentInChildren<CameraActionRaycasts>().berryBush || player.GetComponentInChildren<CameraActionRaycasts>().flint || player.GetComponentInChildren<CameraActionRaycasts>().potato || player.GetComponentInChildren<CameraActionRaycasts>().carrot)

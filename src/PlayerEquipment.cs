@@ -127,12 +127,12 @@ public class PlayerEquipment : MonoBehaviour {
 		} else {
 
 			//CHECK DURABILITY
-			if (GetComponent<PlayerInventory>().axeDurability <= 0) { //IF AXE DURABILITY IS 0 OR LESS
+			if (GetComponent<PlayerInventory>().spearDurability <= 0) { //IF SPEAR DURABILITY IS 0 OR LESS
 
 				//RESET INVENTORY
 				hand = 0;
-				GetComponent<PlayerInventory>().axe = 0;
-				GetComponent<PlayerInventory>().axeDurability = 10;
+				GetComponent<PlayerInventory>().spear = 0;
+				GetComponent<PlayerInventory>().spearDurability = 10;
 			}
 
 			handObj.transform.GetChild(2).gameObject.SetActive(false); //DEACTIVATE 3D MODEL
