@@ -1,9 +1,5 @@
 using UnityEngine;
-#if UNITY_EDITOR
-using UnityEditor;
-#endif
 using UnityEngine.UI;
-using UnityEngine.Advertisements;
 
 public class GameManager_Game : MonoBehaviour
 {

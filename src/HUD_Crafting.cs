@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Advertisements;
 
 /// <summary>
 /// Drives the crafting panel through fixed child indices. Child 0 holds the recipe texts. Child 1

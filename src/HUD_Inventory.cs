@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System;
 
 /// <summary>
 /// Drives the inventory screen purely by child index under inventoryPanel. Consumables page one

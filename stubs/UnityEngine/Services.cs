@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: scene loading, the ad service (not rebuilt: it shows no video) and
-// the social platforms namespace.
+// Stand-in for the Unity engine: scene loading and the ad service (not rebuilt: it shows no video).
 using System;
 
 namespace UnityEngine.SceneManagement
@@ -44,15 +43,5 @@ namespace UnityEngine.Advertisements
         {
             options.resultCallback(result);
         }
-    }
-}
-
-namespace UnityEngine.SocialPlatforms
-{
-    /// <summary>
-    /// Empty: ScaleFont.cs only has a using of this namespace.
-    /// </summary>
-    public static class SocialPlatformsPlaceholder
-    {
     }
 }
