@@ -335,11 +335,10 @@ public class HUD_Buttons : MonoBehaviour
         }
         else if (!player.GetComponent<PlayerStats>().skill1)
         {
-            string newName = gameObject.name;
             // The description is found by name: a button named "XButton" looks for a child named
             // "XText" in the info panel. Renaming either breaks FindChild, which then returns
             // null.
-            string info = newName.Replace("Button", "Text");
+            string info = gameObject.name.Replace("Button", "Text");
 
             gameObject.GetComponent<Button>().interactable = true;
 
@@ -390,8 +389,7 @@ public class HUD_Buttons : MonoBehaviour
         }
         else if (!player.GetComponent<PlayerStats>().skill2)
         {
-            string newName = gameObject.name;
-            string info = newName.Replace("Button", "Text");
+            string info = gameObject.name.Replace("Button", "Text");
 
             gameObject.GetComponent<Button>().interactable = true;
 
@@ -436,8 +434,7 @@ public class HUD_Buttons : MonoBehaviour
         }
         else if (!player.GetComponent<PlayerStats>().skill3)
         {
-            string newName = gameObject.name;
-            string info = newName.Replace("Button", "Text");
+            string info = gameObject.name.Replace("Button", "Text");
 
             gameObject.GetComponent<Button>().interactable = true;
 
@@ -482,8 +479,7 @@ public class HUD_Buttons : MonoBehaviour
         }
         else if (!player.GetComponent<PlayerStats>().skill4)
         {
-            string newName = gameObject.name;
-            string info = newName.Replace("Button", "Text");
+            string info = gameObject.name.Replace("Button", "Text");
 
             gameObject.GetComponent<Button>().interactable = true;
 
@@ -528,8 +524,7 @@ public class HUD_Buttons : MonoBehaviour
         }
         else if (!player.GetComponent<PlayerStats>().skill5)
         {
-            string newName = gameObject.name;
-            string info = newName.Replace("Button", "Text");
+            string info = gameObject.name.Replace("Button", "Text");
 
             gameObject.GetComponent<Button>().interactable = true;
 

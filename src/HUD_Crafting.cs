@@ -142,8 +142,7 @@ public class HUD_Crafting : MonoBehaviour {
 	/// object there.
 	/// </summary>
 	public void itemCraft(){
-		string buttonName = gameObject.name;
-		string targetText = (buttonName.Replace("Button", "Text"));
+		string targetText = gameObject.name.Replace("Button", "Text");
 
 		// A second tap on the same button hides both the recipe text and its container.
 		if (craftingPanel.transform.GetChild (0).FindChild (targetText).gameObject.activeSelf) {

@@ -13,8 +13,6 @@ public class HUD_Inventory : MonoBehaviour {
 	public GameObject player;
 	public GameObject inventoryPanel;
 
-	public HUD_Inventory () {}
-
 	/// <summary>
 	/// Button handler that toggles the detail panel for the clicked item. It derives the panel name
 	/// from the button's own name, e.g. "Log_Button" becomes "Log_Text", so every button needs a
@@ -23,17 +21,16 @@ public class HUD_Inventory : MonoBehaviour {
 	/// </summary>
 	public void item () {
 
-		string _name = gameObject.name;
-		string _text = _name.Replace ("Button", "Text");
+		string targetText = gameObject.name.Replace ("Button", "Text");
 
 		// If this item's detail is already open, a second click closes both the detail and its
 		// container.
-		if (inventoryPanel.transform.GetChild(0).FindChild(_text).gameObject.activeSelf == true) {
+		if (inventoryPanel.transform.GetChild(0).FindChild(targetText).gameObject.activeSelf == true) {
 
 			inventoryPanel.transform.GetChild(0).gameObject.SetActive(false);
-			inventoryPanel.transform.GetChild(0).FindChild(_text).gameObject.SetActive (false);
+			inventoryPanel.transform.GetChild(0).FindChild(targetText).gameObject.SetActive (false);
 
-		} else if (inventoryPanel.transform.GetChild(0).FindChild(_text).gameObject.activeSelf == false) {
+		} else if (inventoryPanel.transform.GetChild(0).FindChild(targetText).gameObject.activeSelf == false) {
 
 			// Hide every detail first so that only one item's detail is ever open at a time.
 			for (int i = 0; i < inventoryPanel.transform.GetChild(0).childCount; i++) {
@@ -41,20 +38,20 @@ public class HUD_Inventory : MonoBehaviour {
 			}
 
 			inventoryPanel.transform.GetChild(0).gameObject.SetActive(true);
-			inventoryPanel.transform.GetChild(0).FindChild(_text).gameObject.SetActive (true);
+			inventoryPanel.transform.GetChild(0).FindChild(targetText).gameObject.SetActive (true);
 
 			// Only these seven names are fuel items. Their first child is the feed-the-fire
 			// control, and it is enabled only while the camera raycast reports a campfire with a
 			// collider. The item_Leaves through item_Boards handlers rely on this gate, because
 			// they dereference hitCollider without a check.
-			if (_text == "Leaves_Text" || _text == "CutGrass_Text" || _text == "Twigs_Text" || _text == "Log_Text" || _text == "Stick_Text" || _text == "Rope_Text" || _text == "Boards_Text") {
+			if (targetText == "Leaves_Text" || targetText == "CutGrass_Text" || targetText == "Twigs_Text" || targetText == "Log_Text" || targetText == "Stick_Text" || targetText == "Rope_Text" || targetText == "Boards_Text") {
 
 				// Both conditions are needed: campfire alone does not guarantee that hitCollider
 				// is set. The fuel handlers read a Campfire from that collider.
 				if (player.GetComponentInChildren<CameraActionRaycasts>().campfire == true && player.GetComponentInChildren<CameraActionRaycasts>().hitCollider) {
-					inventoryPanel.transform.GetChild(0).FindChild(_text).GetChild(0).gameObject.SetActive(true);
+					inventoryPanel.transform.GetChild(0).FindChild(targetText).GetChild(0).gameObject.SetActive(true);
 				} else {
-					inventoryPanel.transform.GetChild(0).FindChild(_text).GetChild(0).gameObject.SetActive(false);
+					inventoryPanel.transform.GetChild(0).FindChild(targetText).GetChild(0).gameObject.SetActive(false);
 				}
 			}
 		}
