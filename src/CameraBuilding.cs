@@ -40,13 +40,11 @@ public class CameraBuilding : MonoBehaviour {
             if (Physics.Raycast(transform.position, rayDirection, out hit, length))
             {
 
-                Vector3 temp = hit.point;
-
-                saplingGhost.transform.position = temp;
+                saplingGhost.transform.position = hit.point;
 
                 // Red marks ground at or below the height limit, where createObject refuses to
                 // place.
-                if (temp.y <= 19.1f)
+                if (hit.point.y <= 19.1f)
                 {
                     saplingGhost.transform.GetChild(0).gameObject.GetComponent<Renderer>().material.color = Color.red;
                     saplingGhost.transform.GetChild(1).gameObject.GetComponent<Renderer>().material.color = Color.red;
@@ -69,13 +67,11 @@ public class CameraBuilding : MonoBehaviour {
             if (Physics.Raycast(transform.position, rayDirection, out hit, length))
             {
 
-                Vector3 temp = hit.point;
-
-                campfireGhost.transform.position = temp;
+                campfireGhost.transform.position = hit.point;
 
                 // The campfire limit is 19.2, higher than the 19.1 used for saplings and torches,
                 // and it must match the check in createObject.
-                if (temp.y <= 19.2f)
+                if (hit.point.y <= 19.2f)
                 {
                     campfireGhost.transform.GetChild(0).gameObject.GetComponent<Renderer>().material.color = Color.red;
                 }
@@ -96,11 +92,9 @@ public class CameraBuilding : MonoBehaviour {
             if (Physics.Raycast(transform.position, rayDirection, out hit, length))
             {
 
-                Vector3 temp = hit.point;
+                standingTorchGhost.transform.position = hit.point;
 
-                standingTorchGhost.transform.position = temp;
-
-                if (temp.y <= 19.1f)
+                if (hit.point.y <= 19.1f)
                 {
                     // The torch ghost tints its own renderer, unlike the others, which tint their
                     // children.
@@ -131,11 +125,11 @@ public class CameraBuilding : MonoBehaviour {
             // Placing at or below the height limit does nothing, so no inventory item is spent.
             if (hit.point.y > 19.2f)
             {
-                GameObject temp = (GameObject)Instantiate(campfire, hit.point, Quaternion.identity);
+                GameObject placed = Instantiate(campfire, hit.point, Quaternion.identity);
                 // Children of worldStructures hold the placed objects by type: 0 for saplings, 1
                 // for campfires and 2 for torches.
-                temp.transform.parent = worldStructures.transform.GetChild(1);
-                temp.isStatic = true;
+                placed.transform.parent = worldStructures.transform.GetChild(1);
+                placed.isStatic = true;
                 buildCampfire = false;
                 GetComponentInParent<PlayerStats>().exp += 3;
                 // The item is taken out only after a successful placement; the count is not
@@ -152,9 +146,9 @@ public class CameraBuilding : MonoBehaviour {
             // Saplings are placed without the build sound, unlike campfires and torches.
             if (hit.point.y > 19.1f)
             {
-                GameObject temp = (GameObject)Instantiate(sapling, hit.point, Quaternion.identity);
-                temp.transform.parent = worldStructures.transform.GetChild(0);
-                temp.isStatic = true;
+                GameObject placed = Instantiate(sapling, hit.point, Quaternion.identity);
+                placed.transform.parent = worldStructures.transform.GetChild(0);
+                placed.isStatic = true;
                 buildSapling = false;
                 GetComponentInParent<PlayerStats>().exp += 1;
                 GetComponentInParent<PlayerInventory>().sapling -= 1;
@@ -165,9 +159,9 @@ public class CameraBuilding : MonoBehaviour {
         {
             if (hit.point.y > 19.1f)
             {
-                GameObject temp = (GameObject)Instantiate(standingTorch, hit.point, Quaternion.identity);
-                temp.transform.parent = worldStructures.transform.GetChild(2);
-                temp.isStatic = true;
+                GameObject placed = Instantiate(standingTorch, hit.point, Quaternion.identity);
+                placed.transform.parent = worldStructures.transform.GetChild(2);
+                placed.isStatic = true;
                 buildStandingTorch = false;
                 GetComponentInParent<PlayerStats>().exp += 2;
                 GetComponentInParent<PlayerInventory>().standingTorch -= 1;

@@ -92,7 +92,7 @@ public abstract class SceneTest : IDisposable
     protected Campfire PlaceCampfire ()
     {
         GameObject prefab = player.GetComponentInChildren<CameraBuilding>().campfire;
-        GameObject campfire = (GameObject)UnityEngine.Object.Instantiate(prefab, new Vector3(1, 20, 1), Quaternion.identity);
+        GameObject campfire = UnityEngine.Object.Instantiate(prefab, new Vector3(1, 20, 1), Quaternion.identity);
         campfire.transform.parent = Named("Campfires").transform;
         return campfire.GetComponent<Campfire>();
     }

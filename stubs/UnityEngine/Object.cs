@@ -19,12 +19,12 @@ namespace UnityEngine
         /// Copies a GameObject with its components' field values and its children, named
         /// "name(Clone)" and placed in the scene at the given position.
         /// </summary>
-        public static Object Instantiate (Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T> (T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject copy = ((GameObject)original).Copy(null);
+            GameObject copy = ((GameObject)(Object)original).Copy(null);
             copy.name = original.name + "(Clone)";
             copy.transform.position = position;
-            return copy;
+            return (T)(Object)copy;
         }
 
         /// <summary>
