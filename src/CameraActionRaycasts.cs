@@ -302,7 +302,6 @@ public class CameraActionRaycasts : MonoBehaviour {
             carrot = false;
             grass = false;
             potato = false;
-            grass = false;
             sapling = false;
 
             hitCollider = null;
@@ -320,7 +319,6 @@ public class CameraActionRaycasts : MonoBehaviour {
             carrot = false;
             grass = false;
             potato = false;
-            grass = false;
             sapling = false;
 
             hitCollider = null;
