@@ -17,15 +17,15 @@ public class TerrainValue : MonoBehaviour {
         int mapX = (int)(((playerPos.x - terrainPos.x) / terrainData.size.x) * terrainData.alphamapWidth);
         int mapZ = (int)(((playerPos.z - terrainPos.z) / terrainData.size.z) * terrainData.alphamapHeight);
 
-        float[,,] address = terrainData.GetAlphamaps(mapX, mapZ, 1, 1);
+        float[,,] alphamaps = terrainData.GetAlphamaps(mapX, mapZ, 1, 1);
 
         // The third dimension of the alphamap array is the layer count, so the upper bound plus
         // one gives one entry per layer.
-        float[] cellMix = new float[address.GetUpperBound(2) + 1];
+        float[] cellMix = new float[alphamaps.GetUpperBound(2) + 1];
 
         for (int i=0; i<cellMix.Length; i++)
         {
-            cellMix[i] = address[0, 0, i];
+            cellMix[i] = alphamaps[0, 0, i];
         }
 
         return cellMix;
@@ -38,7 +38,7 @@ public class TerrainValue : MonoBehaviour {
     {
         float[] mix = MixTextures(playerPos);
         float maxMix = 0;
-        int maxIP = 0;
+        int maxIndex = 0;
 
         for (int i=0; i<mix.Length; i++)
         {
@@ -46,12 +46,12 @@ public class TerrainValue : MonoBehaviour {
             // weight is 0.
             if (mix[i] > maxMix)
             {
-                maxIP = i;
+                maxIndex = i;
                 maxMix = mix[i];
             }
         }
 
         SplatPrototype[] sp = Terrain.activeTerrain.terrainData.splatPrototypes;
-        return sp[maxIP].texture.name;
+        return sp[maxIndex].texture.name;
     }
 }
