@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One short test a job, played through the scene as a player types it.
+/// One short test for each thing a player can do, played through the scene as a player types it.
 /// </summary>
 public class JobTests : SceneTest
 {

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on: the mends, the recipes, and mistakes that must change nothing.
+/// The rules that play rests on: fixed faults, the recipes, and mistakes that must change nothing.
 /// </summary>
 public class RuleTests : SceneTest
 {
